@@ -5,6 +5,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Reflection;
 using System.Text.RegularExpressions;
+using ZalroRex.Properties;
 
 namespace ZalroRex.BugReporting {
     public partial class ReportBugDialog : Form {
