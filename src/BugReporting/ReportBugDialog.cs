@@ -89,7 +89,7 @@ namespace ZalroRex.BugReporting {
         }
 
         private void btnOK_Click(object sender, EventArgs e) {
-            if (Regex.Match(txtProblem.Text, @"^\s*$", RegexOptions.Multiline).Success) {
+            if (Regex.Match(txtProblem.Text, @"^\s*$").Success) {
                 MessageBox.Show("Please tell us what's wrong by typing something in the box.");
                 // btnOK's designer DialogResult is OK, which would close the dialog; None cancels
                 // that close so the user can type a message.
