@@ -91,8 +91,8 @@ namespace ZalroRex.BugReporting {
         private void btnOK_Click(object sender, EventArgs e) {
             if (Regex.Match(txtProblem.Text, @"^\s*$").Success) {
                 MessageBox.Show("Please tell us what's wrong by typing something in the box.");
-                // btnOK's designer DialogResult is OK, which would close the dialog; None cancels
-                // that close so the user can type a message.
+                // None keeps the dialog open so the user can type a message. btnOK sets no
+                // DialogResult of its own: Mono closes a modal dialog as soon as one is set.
                 DialogResult = DialogResult.None;
                 return;
             }
