@@ -39,7 +39,7 @@ namespace ZalroRex
             get { return instance; }
         }
 
-        // Guards the state against the watching thread and the UI thread at once.
+        // Keeps the watching thread and the UI thread from changing the state at once.
         private readonly object sync = new object();
         private SynchronizationContext uiContext;
         private Thread thread;

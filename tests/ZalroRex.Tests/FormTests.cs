@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Specialized;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using ZalroRex.Properties;
