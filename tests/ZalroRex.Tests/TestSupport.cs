@@ -64,12 +64,7 @@ namespace ZalroRex.Tests
         /// </summary>
         protected static void WaitFor(Func<bool> condition)
         {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!condition() && watch.ElapsedMilliseconds < 5000)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
+            PumpUntil(condition, 5000);
             Assert.True(condition());
         }
 
@@ -79,8 +74,13 @@ namespace ZalroRex.Tests
         /// </summary>
         protected static void Pump(int milliseconds)
         {
+            PumpUntil(() => false, milliseconds);
+        }
+
+        private static void PumpUntil(Func<bool> done, int milliseconds)
+        {
             Stopwatch watch = Stopwatch.StartNew();
-            while (watch.ElapsedMilliseconds < milliseconds)
+            while (!done() && watch.ElapsedMilliseconds < milliseconds)
             {
                 Application.DoEvents();
                 Thread.Sleep(20);
