@@ -36,7 +36,10 @@ namespace ZalroRex.UI
 
         private void lblDebug_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
         {
-            new BugReporting.ReportBugDialog().ShowDialog(this);
+            using (BugReporting.ReportBugDialog dialog = new BugReporting.ReportBugDialog())
+            {
+                dialog.ShowDialog(this);
+            }
         }
 
         /// <summary>

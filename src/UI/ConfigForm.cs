@@ -90,8 +90,10 @@ namespace ZalroRex.UI
 		{
 			string keyName = "NyanCatProgressBar";
 			// CreateSubKey opens the key, or creates it when absent, before the lookup.
-			RegistryKey rkSoftware = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run");
-			return rkSoftware.GetValue(keyName) != null;
+			using (RegistryKey rkSoftware = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run"))
+			{
+				return rkSoftware.GetValue(keyName) != null;
+			}
 		}
 
 		private void SetRunOnStartup(bool RunOnStartup)
@@ -114,6 +116,7 @@ namespace ZalroRex.UI
 					// This likely could not find the value so we can ignore it.
 				}
 			}
+			rkSoftware.Close();
 		}
 
 		private void tmrStuck_Tick(object sender, EventArgs e)
