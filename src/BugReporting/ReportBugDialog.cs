@@ -81,8 +81,7 @@ namespace ZalroRex.BugReporting {
         }
 
         /// <summary>
-        /// Shows the whole builder, so after a Send attempt it also contains the appended report
-        /// section.
+        /// Shows the debug info; a failed Send takes its report section off the builder again.
         /// </summary>
         private void lblAdditionalInfo_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
             MessageBox.Show(BugReport.ToString(), "ZalroRex Bug Reporter", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -113,6 +112,8 @@ namespace ZalroRex.BugReporting {
                             subject = "Broken bug reporter. Oh dear!";
                         }
 
+                        // Where the report section starts, so a failed send can take it off again.
+                        int reportStart = BugReport.Length;
                         // Two blank lines separate the debug block from the user's report.
                         BugReport.AppendLine();
                         BugReport.AppendLine();
@@ -136,6 +137,7 @@ namespace ZalroRex.BugReporting {
                             Close();
                         } catch (Exception ex) {
                             Cursor = Cursors.Default;
+                            BugReport.Length = reportStart;
                             // Keeps the dialog open with the user's text so the user can retry or
                             // cancel.
                             DialogResult = DialogResult.None;
