@@ -31,7 +31,7 @@ namespace ZalroRex
             notificationMenu.MenuItems[0].DefaultItem = true;
 
             notifyIcon.DoubleClick += new EventHandler(IconDoubleClick);
-            notifyIcon.Icon = notifyIcon.Icon = ZalroRex.Properties.Resources.trayicon;
+            notifyIcon.Icon = Resources.trayicon;
             notifyIcon.ContextMenu = notificationMenu;
             notifyIcon.Text = "Nyan Cat Progress Bar";
 
