@@ -9,7 +9,7 @@ namespace ZalroRex.UI
         /// <summary>
         /// Holds released keys, newest on top; 16 is only the initial capacity.
         /// </summary>
-        private Stack _k = new Stack(16);
+        private Stack releasedKeys = new Stack(16);
 
         public AboutDialog()
         {
@@ -58,8 +58,8 @@ namespace ZalroRex.UI
         /// </summary>
         private void AboutDialog_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            _k.Push(e.KeyCode);
-            if(e.KeyCode == System.Windows.Forms.Keys.A && _k.Count >= 10)
+            releasedKeys.Push(e.KeyCode);
+            if(e.KeyCode == System.Windows.Forms.Keys.A && releasedKeys.Count >= 10)
             {
                 
                 var code = new[] { 
@@ -74,25 +74,25 @@ namespace ZalroRex.UI
                         System.Windows.Forms.Keys.Up, 
                         System.Windows.Forms.Keys.Up
                  };
-                var n = true;
-                for (var i = 0; i < 10; i++)
+                var matches = true;
+                for (var i = 0; i < code.Length; i++)
                 {
-                    n &= _k.Pop() == code[i];
+                    matches &= releasedKeys.Pop() == code[i];
                 }
-                _k.Clear();
+                releasedKeys.Clear();
 
-                if (n)
+                if (matches)
                 {
                     const string fmt = "http://tvtropes.org/pmwiki/pmwiki.php/Main/{0}";
-                    var reasons = new[] {
+                    var pages = new[] {
                         "UncomfortableElevatorMoment", 
                         "ElevatorGag", 
                         "ElevatorActionSequence", 
                         "TheElevatorFromIpanema"
                     };
-                    var r = new System.Random();
+                    var random = new System.Random();
                     // Next(Length) returns 0 to 3, so one of the four pages is opened at random.
-                    System.Diagnostics.Process.Start(String.Format(fmt, reasons[r.Next(reasons.Length)]));
+                    System.Diagnostics.Process.Start(String.Format(fmt, pages[random.Next(pages.Length)]));
 
                     SoundEffects.Ding();
                 }
