@@ -56,15 +56,15 @@ namespace ZalroRex.UI
 			chkProgressBar.Checked = (enabledTriggers & EMTriggers.ProgressBar) > 0;
 			chkDontPlayWhenMediaPlaying.Checked = Settings.Default.SilentWhenMusicPlaying;
 
-			// The trackbar Maximum is 100 and assigning a Value above it throws, so larger stored
-			// volumes are clamped to 100.
-			if (Settings.Default.Volume <= 100)
+			// Assigning a Value above the trackbar's Maximum throws, so larger stored volumes are
+			// clamped to it.
+			if (Settings.Default.Volume <= tkbVolume.Maximum)
 			{
 				tkbVolume.Value = Settings.Default.Volume;
 			}
 			else
 			{
-				tkbVolume.Value = 100;
+				tkbVolume.Value = tkbVolume.Maximum;
 			}
 
 			// load the ignore list
@@ -90,33 +90,33 @@ namespace ZalroRex.UI
 		{
 			string keyName = "NyanCatProgressBar";
 			// CreateSubKey opens the key, or creates it when absent, before the lookup.
-			using (RegistryKey rkSoftware = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run"))
+			using (RegistryKey rkRun = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run"))
 			{
-				return rkSoftware.GetValue(keyName) != null;
+				return rkRun.GetValue(keyName) != null;
 			}
 		}
 
-		private void SetRunOnStartup(bool RunOnStartup)
+		private void SetRunOnStartup(bool runOnStartup)
 		{
 			string keyName = "NyanCatProgressBar";
-			RegistryKey rkSoftware = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run");
-			if (RunOnStartup)
+			RegistryKey rkRun = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run");
+			if (runOnStartup)
 			{
 				// The path is quoted so that a path with spaces still runs from the Run key.
-				rkSoftware.SetValue(keyName, String.Format("\"{0}\"", Application.ExecutablePath));
+				rkRun.SetValue(keyName, String.Format("\"{0}\"", Application.ExecutablePath));
 			}
 			else
 			{
 				try
 				{
-					rkSoftware.DeleteValue(keyName);
+					rkRun.DeleteValue(keyName);
 				}
 				catch (ArgumentException)
 				{
 					// This likely could not find the value so we can ignore it.
 				}
 			}
-			rkSoftware.Close();
+			rkRun.Close();
 		}
 
 		private void tmrStuck_Tick(object sender, EventArgs e)
