@@ -99,24 +99,25 @@ namespace ZalroRex.UI
 		private void SetRunOnStartup(bool runOnStartup)
 		{
 			string keyName = "NyanCatProgressBar";
-			RegistryKey rkRun = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run");
-			if (runOnStartup)
+			using (RegistryKey rkRun = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run"))
 			{
-				// The path is quoted so that a path with spaces still runs from the Run key.
-				rkRun.SetValue(keyName, String.Format("\"{0}\"", Application.ExecutablePath));
-			}
-			else
-			{
-				try
+				if (runOnStartup)
 				{
-					rkRun.DeleteValue(keyName);
+					// The path is quoted so that a path with spaces still runs from the Run key.
+					rkRun.SetValue(keyName, String.Format("\"{0}\"", Application.ExecutablePath));
 				}
-				catch (ArgumentException)
+				else
 				{
-					// This likely could not find the value so we can ignore it.
+					try
+					{
+						rkRun.DeleteValue(keyName);
+					}
+					catch (ArgumentException)
+					{
+						// This likely could not find the value so we can ignore it.
+					}
 				}
 			}
-			rkRun.Close();
 		}
 
 		private void tmrStuck_Tick(object sender, EventArgs e)
